@@ -3,7 +3,6 @@ namespace dalrimex.ApplicationEvent.ExternalSynchro.Programme;
 using System;
 using System.Collections.Generic;
 using dalrimex.Bus.Saga.Contracts;
-using dalrimex.ApplicationEvent.CustomFields.Programme;
 
 public static class ExternalSynchroTagTypeEvent
 {

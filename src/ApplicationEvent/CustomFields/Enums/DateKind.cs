@@ -1,0 +1,8 @@
+namespace dalrimex.ApplicationEvent.CustomFields.Enums;
+
+public enum DateKind
+{
+    Date,
+    Time,
+    DateTime
+}

@@ -1,0 +1,7 @@
+namespace dalrimex.ApplicationEvent.CustomFields.Enums;
+
+public enum DisplayScope
+{
+    Public,
+    Private
+}

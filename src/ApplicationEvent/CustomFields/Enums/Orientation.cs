@@ -1,0 +1,7 @@
+namespace dalrimex.ApplicationEvent.CustomFields.Enums;
+
+public enum Orientation
+{
+    Horizontal,
+    Vertical
+}

@@ -1,0 +1,10 @@
+namespace dalrimex.ApplicationEvent.CustomFields.Enums;
+
+public enum Scope
+{
+    Contact,
+    Participant,
+    Session,
+    Chair,
+    Speaker
+}

@@ -1,0 +1,6 @@
+namespace dalrimex.Bus.Saga.Contracts;
+
+public abstract record CorrelatedByGuid
+{
+    public Guid CorrelationId { get; set; }
+}

@@ -1,0 +1,8 @@
+namespace dalrimex.Participant.Core.Domain.Participants;
+
+public enum ParticipantInvitationStatus
+{
+    Pending,
+    Accepted,
+    Declined
+}

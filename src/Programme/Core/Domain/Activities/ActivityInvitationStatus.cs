@@ -1,0 +1,8 @@
+namespace dalrimex.Programme.Core.Domain.Activities;
+
+public enum ActivityInvitationStatus
+{
+    Pending,
+    Accepted,
+    Declined
+}

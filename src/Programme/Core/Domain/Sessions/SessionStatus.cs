@@ -1,0 +1,8 @@
+namespace dalrimex.Programme.Core.Domain.Sessions;
+
+public enum SessionStatus
+{
+    Draft,
+    Published,
+    Cancelled
+}

@@ -1,0 +1,8 @@
+namespace dalrimex.Programme.Core.Domain.TagTypes;
+
+public enum ProgrammeEntity
+{
+    Session,
+    Chair,
+    Speaker
+}

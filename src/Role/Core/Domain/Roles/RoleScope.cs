@@ -1,0 +1,7 @@
+namespace dalrimex.Role.Core.Domain.Roles;
+
+public enum RoleScope
+{
+    Contact,
+    Participant
+}
